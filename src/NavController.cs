@@ -1925,6 +1925,18 @@ namespace AndroidX.Navigation {
 				this.destination = destination;
 				this.arguments = arguments;
 			}
+
+			public NavController Controller {
+				get { return controller; }
+			}
+
+			public NavDestination Destination {
+				get { return destination; }
+			}
+
+			public Android.OS.Bundle Arguments {
+				get { return arguments; }
+			}
 		}
 
 		/// <summary>
