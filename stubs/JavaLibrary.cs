@@ -220,7 +220,7 @@ namespace Stubs {
 			var root = XElement.Parse (xml);
 			var graph = (JNavGraph) Inflate (root);
 			graph.StartDestinationId = (int) root.Attribute ("startDestination");
-			foreach (var element in root.Elements ().Where (e => e.Name != "action"))
+			foreach (var element in root.Elements ().Where (e => e.Name != "action" && e.Name != "deepLink"))
 				graph.Nodes.Add (Inflate (element));
 			return graph;
 		}
@@ -361,14 +361,14 @@ namespace Stubs {
 		{
 			var saved = new JBundle ();
 			saved.Values ["ids"] = entries.Select (e => e.Destination.Id).ToArray ();
-			saved.Values ["args"] = entries.Select (e => e.Arguments).ToArray ();
+			saved.Values ["args"] = entries.Select (e => e.Arguments?.Copy ()).ToArray ();
 			return saved;
 		}
 
 		List<JBackStackEntry> Load (JBundle saved)
 		{
 			return ((int []) saved.Values ["ids"]).Zip ((JBundle []) saved.Values ["args"], (id, args) => new JBackStackEntry (
-				FindDestination (id) ?? throw new IllegalStateException ("Restoring the Navigation back stack failed: destination " + id + " cannot be found from the current destination " + Graph.Id), args)).ToList ();
+				FindDestination (id) ?? throw new IllegalStateException ("Restoring the Navigation back stack failed: destination " + id + " cannot be found from the current destination " + Graph.Id), args?.Copy ())).ToList ();
 		}
 
 		/// <summary>
@@ -450,8 +450,13 @@ namespace Stubs {
 			return args;
 		}
 
+		/// <summary>
+		/// Navigating to the graph goes to its start destination.
+		/// </summary>
 		void Navigate (JDestination node, JBundle args, JNavOptions navOptions)
 		{
+			if (node == Graph)
+				node = FindDestination (Graph.StartDestinationId);
 			if (navOptions != null && navOptions.PopUpToId != -1)
 				Pop (navOptions.PopUpToId, navOptions.PopUpToInclusive, false);
 			if (navOptions != null && navOptions.SingleTop && Current?.Destination == node) {

@@ -19,7 +19,7 @@ namespace NavBinding.Tests {
 
 		static NavControllerTests ()
 		{
-			Android.App.Application.AddResource (500, "<navigation id='600' startDestination='7'><fragment id='7' route='start'/><fragment id='8'/></navigation>");
+			Android.App.Application.AddResource (500, "<navigation id='600' startDestination='7'><deepLink uri='app://start'/><fragment id='7' route='start'/><fragment id='8'/></navigation>");
 		}
 
 		// The host's part, as the example does it.
@@ -109,6 +109,8 @@ namespace NavBinding.Tests {
 
 			nav.Navigate (List, null, new NavOptions.Builder ().SetPopUpTo (Home, false).Build (), null);
 			Assert.Equal (new [] { GraphId, Home, List }, Ids (nav));
+			nav.Navigate (GraphId, null, new NavOptions.Builder ().SetPopUpTo (GraphId, true).Build ());
+			Assert.Equal (new [] { GraphId, Home }, Ids (nav));
 
 			Assert.Throws<IllegalArgumentException> (() => nav.Navigate (999));
 		}
@@ -284,8 +286,10 @@ namespace NavBinding.Tests {
 			Assert.True (nav.PopBackStack (List, false, true));
 			nav.Navigate (Item, Args ("id", "10"));
 
+			var state = nav.SaveState ();
+			nav.CurrentBackStackEntry.Arguments.PutString ("id", "11");
 			var copy = NewController ();
-			copy.RestoreState (nav.SaveState ());
+			copy.RestoreState (state);
 			copy.Graph = NewGraph (copy);
 			Assert.Equal (new [] { GraphId, Home, List, Item }, Ids (copy));
 			Assert.Equal ("10", Arg (copy, "id"));
